@@ -130,7 +130,7 @@ public class FundPageControl : BasicPageControl
         // The hotkey check runs only while this component is active.
         if (Input.GetKeyDown(KeyCode.F))
         {
-            GameAudioManager.Instance.PlayAudionOnce("UI_Button_Common");
+            GameAudioManager.Instance.PlayAudioOnce("UI_Button_Common");
             CommonToolPageManager.Instance.OpenToolPageWithName("FundPage", true);
         }
     }

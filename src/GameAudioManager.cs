@@ -9,7 +9,7 @@ public class GameAudioManager : MonoBehaviour
         Instance = this;
     }
 
-    public void PlayAudionOnce(string name)
+    public void PlayAudioOnce(string name)
     {
         GetComponent<AudioSource>().PlayOneShot(Resources.Load<AudioClip>(name));
     }
