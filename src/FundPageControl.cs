@@ -95,8 +95,8 @@ public class FundPageControl : BasicPageControl
         // The handler removes itself on any reply, so each request is answered once; a failed
         // reply leaves the button grey but still interactable.
         FundManager.Instance.UnregisterHandler(FundManager.Instance.GetPlayerBuyFund, ActionRequestPlayerBuyFund);
-        ResultActionModel isRA = ra as ResultActionModel;
-        if (isRA.IsSuccess)
+        ResultActionModel result = ra as ResultActionModel;
+        if (result.IsSuccess)
         {
             CommonToolPageManager.Instance.Current_Tips = "购买成功";
             CommonToolPageManager.Instance.OpenToolPageWithName("SimpleErrorTipsPage", true);
